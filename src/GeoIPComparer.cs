@@ -10,12 +10,12 @@ namespace ProxySearch.Engine.GeoIP.BuiltInGeoIP
     {
         public int Compare(object x, object y)
         {
-            GeoIPData a = (GeoIPData)x;
-            long b = (long)y;
+            GeoIPData range = (GeoIPData)x;
+            long address = (long)y;
 
-            if (a.StartAddress > b || a.EndAddress < b)
+            if (range.StartAddress > address || range.EndAddress < address)
             {
-                return a.StartAddress > b ? 1 : -1;
+                return range.StartAddress > address ? 1 : -1;
             }
 
             return 0;
