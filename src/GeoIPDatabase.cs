@@ -18,8 +18,7 @@ namespace ProxySearch.Engine.GeoIP.BuiltInGeoIP
                 {
                     //dummy read to skip header
                     reader.ReadLine();
-                    // The existing comment covers only the first of these two reads; two lines are
-                    // skipped before data rows begin.
+                    //second dummy read: data rows begin on the third line
                     reader.ReadLine();
 
                     while (!reader.EndOfStream)
